@@ -8,6 +8,8 @@ namespace TracingApp
 {
 	public partial class frmTracing : System.Windows.Forms.Form
 	{
+		private System.ComponentModel.IContainer components;
+
 		// Constructor-------------------------------------------------------
 		public frmTracing()
 		{	components = null;
