@@ -19,7 +19,7 @@ namespace TracingApp
 			var log = File.ReadAllText("TracingApp.log").Substring((int)start);
 			Assert.StartsWith("Message from Trace.Write(message)", log);
 			Assert.Contains("category: Message from Trace.Write(object, category)", log);
-			Assert.Contains("Fail: Message from Trace.Fail Detailed error message", log);
+			Assert.EndsWith("Fail: Message from Trace.Fail Detailed error message\n", log);
 		}
 	}
 }
