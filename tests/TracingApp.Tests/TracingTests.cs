@@ -20,6 +20,9 @@ namespace TracingApp
 			Assert.StartsWith("Message from Trace.Write(message)", log);
 			Assert.Contains("category: Message from Trace.Write(object, category)", log);
 			Assert.EndsWith("Fail: Message from Trace.Fail Detailed error message\n", log);
+			Trace.Write("closed");
+			Trace.Close();
+			Assert.EndsWith("closed", File.ReadAllText("TracingApp.log"));
 		}
 	}
 }

@@ -17,5 +17,12 @@ namespace TracingApp
 		public override void WriteLine(string message) => writer.WriteLine(message);
 
 		public override void Flush() => writer.Flush();
+
+		// Close the log file when the listener is closed or disposed
+		public override void Close() => writer.Close();
+
+		protected override void Dispose(bool disposing)
+		{	if (disposing) Close();
+		}
 	}
 }
